@@ -15,7 +15,7 @@ public class LevelSetting : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Only a stored 1 unlocks; a missing key reads as 0 and keeps the lock shown.
-		if (PlayerPrefs.GetInt ("lvl2")==1) {
+		if (PlayerPrefs.GetInt ("Level2")==1) {
 			lvl2.SetActive(true);
 			lvl2lock.SetActive(false);
 		} else {
@@ -23,7 +23,7 @@ public class LevelSetting : MonoBehaviour {
 			lvl2lock.SetActive(true);
 		}
 	
-		if (PlayerPrefs.GetInt ("lvl3")==1) {
+		if (PlayerPrefs.GetInt ("Level3")==1) {
 			lvl3.SetActive(true);
 			lvl3lock.SetActive(false);
 		} else {
@@ -31,7 +31,7 @@ public class LevelSetting : MonoBehaviour {
 			lvl3lock.SetActive(true);
 		}
 
-		if (PlayerPrefs.GetInt ("lvl4")==1) {
+		if (PlayerPrefs.GetInt ("Level4")==1) {
 			lvl4.SetActive(true);
 			lvl4lock.SetActive(false);
 		} else {
@@ -39,7 +39,7 @@ public class LevelSetting : MonoBehaviour {
 			lvl4lock.SetActive(true);
 		}
 
-		if (PlayerPrefs.GetInt ("lvl5")==1) {
+		if (PlayerPrefs.GetInt ("Level5")==1) {
 			lvl5.SetActive(true);
 			lvl5lock.SetActive(false);
 		} else {
@@ -47,36 +47,36 @@ public class LevelSetting : MonoBehaviour {
 			lvl5lock.SetActive(true);
 		}
 
-		if (PlayerPrefs.GetInt ("lvl6")==1) {
+		if (PlayerPrefs.GetInt ("Level6")==1) {
 			lvl6.SetActive(true);
 			lvl6lock.SetActive(false);
 		} else {
 			lvl6.SetActive(false);
 			lvl6lock.SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("lvl7")==1) {
+		if (PlayerPrefs.GetInt ("Level7")==1) {
 			lvl7.SetActive(true);
 			lvl7lock.SetActive(false);
 		} else {
 			lvl7.SetActive(false);
 			lvl7lock.SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("lvl8")==1) {
+		if (PlayerPrefs.GetInt ("Level8")==1) {
 			lvl8.SetActive(true);
 			lvl8lock.SetActive(false);
 		} else {
 			lvl8.SetActive(false);
 			lvl8lock.SetActive(true);
 		}
-		if (PlayerPrefs.GetInt ("lvl9")==1) {
+		if (PlayerPrefs.GetInt ("Level9")==1) {
 			lvl9.SetActive(true);
 			lvl9lock.SetActive(false);
 		} else {
 			lvl9.SetActive(false);
 			lvl9lock.SetActive(true);
 		}
-		// Keys are "lvl" plus the level number; whatever stores unlocks must use the same names.
-		if (PlayerPrefs.GetInt ("lvl10")==1) {
+		// Keys are "Level" plus the level number, the names UnityAdScript stores unlocks under.
+		if (PlayerPrefs.GetInt ("Level10")==1) {
 			lvl10.SetActive(true);
 			lvl10lock.SetActive(false);
 		} else {

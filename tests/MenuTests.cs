@@ -111,4 +111,15 @@ public class MenuTests : SceneTest
         Assert.StartsWith("https://play.google.com/store/apps/details?id=", Application.openedURL);
         Assert.NotEqual(first, Application.openedURL);
     }
+
+    [Fact]
+    public void LevelSelectShowsTheLevelsWon()
+    {
+        Menu.count = 2;
+        Scenes.Play().bus.gameObject.SendMessage("OnTriggerEnter", Scenes.ParkingSpot());
+        var levels = Host.Build<LevelSetting>("LevelSetting");
+        Scenes.Start(levels);
+        Assert.Equal((true, false), (levels.lvl3.activeSelf, levels.lvl3lock.activeSelf));
+        Assert.Equal((false, true), (levels.lvl4.activeSelf, levels.lvl4lock.activeSelf));
+    }
 }
