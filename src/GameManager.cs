@@ -10,9 +10,8 @@ public class GameManager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// Creates the persistent LevelManager on first access, so currLevel is 1 unless set
-		// earlier.
-		int currLevel = LevelManager.Instance.currLevel;
+		// The level picked in the menu, set by Menu's level buttons and GamePlay_Menu.Next.
+		int currLevel = Menu.count;
 
 		// Level N shows its own object plus level N-2's, e.g. 5 shows lvl3 and lvl5; other values
 		// show nothing.

@@ -167,4 +167,15 @@ public class GameplayTests : SceneTest
         Press(failing, KeyCode.Escape);
         Assert.Equal(new[] { nextScene, 0, 1 }, Application.loads);
     }
+
+    [Fact]
+    public void PickedLevelShowsItsObjects()
+    {
+        Scenes.Menu().Level5();
+        var levels = Scenes.Play().levels;
+        levels.lvl9.SetActive(true);
+        Scenes.Start(levels);
+        Assert.Equal("lvl3 lvl5 lvl9", Shown(levels.lvl1, levels.lvl2, levels.lvl3, levels.lvl4,
+            levels.lvl5, levels.lvl6, levels.lvl7, levels.lvl8, levels.lvl9, levels.lvl10));
+    }
 }
