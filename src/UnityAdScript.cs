@@ -52,7 +52,7 @@ public class UnityAdScript : MonoBehaviour {
 		}else if (Menu.count == 10) {
 			PlayerPrefs.SetInt ("Level11", 1);
 		}else if (Menu.count == 11) {
-			PlayerPrefs.SetInt ("Level11", 1);
+			PlayerPrefs.SetInt ("Level12", 1);
 		}
         
             LevelCompleted.SetActive (true);

@@ -117,6 +117,19 @@ public class GameplayTests : SceneTest
     }
 
     [Fact]
+    public void ParkingWinsTheLevelAndUnlocksTheNext()
+    {
+        Menu.count = 11;
+        var bus = Scenes.Play().bus;
+        bus.gameObject.SendMessage("OnTriggerEnter", new GameObject("Kerb").AddComponent<Collider>());
+        Assert.Equal((false, false, false), (bus.GetComponent<Rigidbody>().isKinematic, BusLogic.Hidesteer, bus.LevelCompleted.activeSelf));
+        bus.gameObject.SendMessage("OnTriggerEnter", Scenes.ParkingSpot());
+        Assert.Equal((true, true, 0f), (bus.GetComponent<Rigidbody>().isKinematic, BusLogic.Hidesteer, AudioListener.volume));
+        Assert.Equal((1, 0), (PlayerPrefs.GetInt("Level12"), PlayerPrefs.GetInt("Level11")));
+        Assert.True(bus.LevelCompleted.activeSelf);
+    }
+
+    [Fact]
     public void ResultPanelsShowTheirAdsEachTime()
     {
         var menu = Scenes.Play().menu;
