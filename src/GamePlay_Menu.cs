@@ -41,18 +41,16 @@ public class GamePlay_Menu : MonoBehaviour {
     // Use this for initialization
     void Start ()
 	{
-      // Every block below runs on each start, and the else branches move weights back into layer
-      // 0, so the final splat depends on the order of these blocks.
+      // The layers the levels use (2 to 5) go back into layer 0 first; then only the picked
+      // level's block moves layer 0 into its own layer.
+      for (int layer = 2; layer <= 5; layer++)
+            UpdateTerrainTexture(terrain.terrainData, layer, 0);
       if(Menu.count == 1)
         {
 
             one.SetActive(true);
             UpdateTerrainTexture(terrain.terrainData, 0, 2);
 
-        }
-       else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 2, 0);
         }
         if (Menu.count == 2)
         {
@@ -62,10 +60,6 @@ public class GamePlay_Menu : MonoBehaviour {
             UpdateTerrainTexture(terrain.terrainData, 0, 4);
 
         }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 4, 0);
-        }
         if (Menu.count == 3)
         {
 
@@ -73,10 +67,6 @@ public class GamePlay_Menu : MonoBehaviour {
 
             UpdateTerrainTexture(terrain.terrainData, 0, 4);
 
-        }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 4, 0);
         }
         if (Menu.count == 4)
         {
@@ -86,10 +76,6 @@ public class GamePlay_Menu : MonoBehaviour {
             UpdateTerrainTexture(terrain.terrainData, 0, 5);
 
         }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 5, 0);
-        }
         if (Menu.count == 5)
         {
 
@@ -98,10 +84,6 @@ public class GamePlay_Menu : MonoBehaviour {
             UpdateTerrainTexture(terrain.terrainData, 0, 3);
 
         }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 3, 0);
-        }
         if (Menu.count == 6)
         {
 
@@ -109,10 +91,6 @@ public class GamePlay_Menu : MonoBehaviour {
 
             UpdateTerrainTexture(terrain.terrainData, 0, 2);
 
-        }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 2, 0);
         }
         if (Menu.count == 7)
         {
@@ -130,10 +108,6 @@ public class GamePlay_Menu : MonoBehaviour {
             RenderSettings.skybox = StaryNight;
 
         }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 2, 0);
-        }
         if (Menu.count == 8)
         {
 
@@ -148,10 +122,6 @@ public class GamePlay_Menu : MonoBehaviour {
             RenderSettings.skybox = StaryNight;
 
         }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 3, 0);
-        }
 
         if (Menu.count == 9)
         {
@@ -159,10 +129,6 @@ public class GamePlay_Menu : MonoBehaviour {
             UpdateTerrainTexture(terrain.terrainData, 0, 4);
 
             nine.SetActive(true);
-        }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 4, 0);
         }
         if (Menu.count == 10)
         {
@@ -177,10 +143,6 @@ public class GamePlay_Menu : MonoBehaviour {
             DirectionalLight.SetActive(false);
             RenderSettings.skybox = StaryNight;
 
-        }
-        else
-        {
-            UpdateTerrainTexture(terrain.terrainData, 5, 0);
         }
 
 

@@ -8,6 +8,12 @@ public class GameplayTests : SceneTest
 {
     static string Shown(params GameObject[] objects) => string.Join(" ", objects.Where(o => o.activeSelf).Select(o => o.name));
 
+    static float Weight(GamePlay_Menu menu, int layer)
+    {
+        var map = menu.terrain.terrainData.GetAlphamaps(0, 0, 4, 4);
+        return Enumerable.Range(0, 16).Sum(cell => map[cell / 4, cell % 4, layer]);
+    }
+
     [Fact]
     public void VehicleChoiceCyclesThePreviews()
     {
@@ -39,6 +45,30 @@ public class GameplayTests : SceneTest
         Scenes.Start(v);
         Assert.Equal(vehicle + " " + camera, Shown(v.car, v.truck, v.tanker, v.camera1, v.camera2, v.camera3));
         Assert.Equal(extratyre, carselect.extratyre);
+    }
+
+    [Fact]
+    public void EachLevelGetsItsOwnTerrainAndLights()
+    {
+        Menu.count = 1;
+        var day = Scenes.Play().menu;
+        Scenes.Start(day);
+        Assert.Equal((0f, 16f), (Weight(day, 0), Weight(day, 2)));
+        Assert.Equal("one DirectionalLight", Shown(day.one, day.seven, day.HeadLights, day.DirectionalLight));
+
+        Host.UnloadScene();
+        Menu.count = 7;
+        GamePlay_Menu.toggle = GamePlay_Menu.view = true;
+        PlayerPrefs.SetString("sound", "off");
+        AdsManager.Instance.ShowBannerAtTop();
+        AdsManager.Instance.ShownativeaddLarge();
+        var night = Scenes.Play().menu;
+        Scenes.Start(night);
+        Assert.Equal((0f, 16f), (Weight(night, 0), Weight(night, 2)));
+        Assert.Equal("seven HeadLights", Shown(night.one, night.seven, night.HeadLights, night.DirectionalLight));
+        Assert.Same(night.StaryNight, RenderSettings.skybox);
+        Assert.Equal((false, false, 0f), (GamePlay_Menu.toggle, GamePlay_Menu.view, AudioListener.volume));
+        Assert.Equal((null, false), (Advertisement.banner, Advertisement.nativeLarge));
     }
 
     [Fact]
