@@ -42,8 +42,8 @@ void Gameplay()
     var menu = scene.menu;
     Scenes.Start(menu, scene.timer, scene.bus, scene.vehicle, scene.levels);
     var weights = menu.terrain.terrainData.GetAlphamaps(0, 0, 4, 4);
-    Console.WriteLine($"gameplay: level {Menu.count}: scenery {Shown(menu.one, menu.two)}, level objects " +
-        $"{Shown(scene.levels.lvl1, scene.levels.lvl2)}, terrain weights by layer " +
+    Console.WriteLine($"gameplay: level {Menu.count}: scenery {Scenes.Shown(menu.one, menu.two)}, level objects " +
+        $"{Scenes.Shown(scene.levels.lvl1, scene.levels.lvl2)}, terrain weights by layer " +
         string.Join(" ", Enumerable.Range(0, 6).Select(layer => weights[0, 0, layer])) +
         $"; banner at {Advertisement.banner ?? "none"}, native ad {Advertisement.nativeLarge}");
     Time.unscaledDeltaTime = 1;
@@ -69,6 +69,3 @@ void Gameplay()
         Console.WriteLine("gameplay: Home");
     }
 }
-
-static string Shown(params GameObject[] objects) =>
-    string.Join(", ", objects.Where(o => o.activeSelf).Select(o => o.name).DefaultIfEmpty("none"));

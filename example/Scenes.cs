@@ -1,5 +1,6 @@
 // The scenes' objects as the engine loads them: each script on its object, its fields set as the scene sets
 // them, blank placeholders for the art. Build index 0 is the splash, 1 the menu, 2 the gameplay.
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -77,6 +78,10 @@ public static class Scenes
     {
         foreach (var script in scripts) script.gameObject.SendMessage("Start");
     }
+
+    // The names of the objects that show, or "none".
+    public static string Shown(params GameObject[] objects) =>
+        string.Join(", ", objects.Where(o => o.activeSelf).Select(o => o.name).DefaultIfEmpty("none"));
 
     // One frame: Update to each object, then LateUpdate.
     public static void Frame(params Component[] scripts)

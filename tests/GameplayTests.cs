@@ -6,8 +6,6 @@ using Xunit;
 
 public class GameplayTests : SceneTest
 {
-    static string Shown(params GameObject[] objects) => string.Join(" ", objects.Where(o => o.activeSelf).Select(o => o.name));
-
     static float Weight(GamePlay_Menu menu, int layer)
     {
         var map = menu.terrain.terrainData.GetAlphamaps(0, 0, 4, 4);
@@ -23,11 +21,11 @@ public class GameplayTests : SceneTest
         Scenes.Frame(choice);
         Assert.Equal((2f, 2f), (choice.car.transform.eulerAngles.Y, choice.garaj.transform.eulerAngles.Z));
         choice.button();
-        Assert.Equal((2, "car"), (carselection.num, Shown(choice.car, choice.car2, choice.tanker)));
+        Assert.Equal((2, "car"), (carselection.num, Scenes.Shown(choice.car, choice.car2, choice.tanker)));
         choice.button();
-        Assert.Equal((3, "car2"), (carselection.num, Shown(choice.car, choice.car2, choice.tanker)));
+        Assert.Equal((3, "car2"), (carselection.num, Scenes.Shown(choice.car, choice.car2, choice.tanker)));
         choice.button();
-        Assert.Equal((1, "tanker"), (carselection.num, Shown(choice.car, choice.car2, choice.tanker)));
+        Assert.Equal((1, "tanker"), (carselection.num, Scenes.Shown(choice.car, choice.car2, choice.tanker)));
         choice.back();
         choice.select();
         Assert.Equal(new[] { 0, 2 }, Application.loads);
@@ -43,7 +41,7 @@ public class GameplayTests : SceneTest
         carselect.extratyre = !extratyre;
         var v = Scenes.Play().vehicle;
         Scenes.Start(v);
-        Assert.Equal(vehicle + " " + camera, Shown(v.car, v.truck, v.tanker, v.camera1, v.camera2, v.camera3));
+        Assert.Equal(vehicle + ", " + camera, Scenes.Shown(v.car, v.truck, v.tanker, v.camera1, v.camera2, v.camera3));
         Assert.Equal(extratyre, carselect.extratyre);
     }
 
@@ -54,7 +52,7 @@ public class GameplayTests : SceneTest
         var day = Scenes.Play().menu;
         Scenes.Start(day);
         Assert.Equal((0f, 16f), (Weight(day, 0), Weight(day, 2)));
-        Assert.Equal("one DirectionalLight", Shown(day.one, day.seven, day.HeadLights, day.DirectionalLight));
+        Assert.Equal("one, DirectionalLight", Scenes.Shown(day.one, day.seven, day.HeadLights, day.DirectionalLight));
 
         Host.UnloadScene();
         Menu.count = 7;
@@ -65,7 +63,7 @@ public class GameplayTests : SceneTest
         var night = Scenes.Play().menu;
         Scenes.Start(night);
         Assert.Equal((0f, 16f), (Weight(night, 0), Weight(night, 2)));
-        Assert.Equal("seven HeadLights", Shown(night.one, night.seven, night.HeadLights, night.DirectionalLight));
+        Assert.Equal("seven, HeadLights", Scenes.Shown(night.one, night.seven, night.HeadLights, night.DirectionalLight));
         Assert.Same(night.StaryNight, RenderSettings.skybox);
         Assert.Equal((false, false, 0f), (GamePlay_Menu.toggle, GamePlay_Menu.view, AudioListener.volume));
         Assert.Equal((null, false), (Advertisement.banner, Advertisement.nativeLarge));
@@ -218,7 +216,7 @@ public class GameplayTests : SceneTest
         var levels = Scenes.Play().levels;
         levels.lvl9.SetActive(true);
         Scenes.Start(levels);
-        Assert.Equal("lvl3 lvl5 lvl9", Shown(levels.lvl1, levels.lvl2, levels.lvl3, levels.lvl4,
+        Assert.Equal("lvl3, lvl5, lvl9", Scenes.Shown(levels.lvl1, levels.lvl2, levels.lvl3, levels.lvl4,
             levels.lvl5, levels.lvl6, levels.lvl7, levels.lvl8, levels.lvl9, levels.lvl10));
     }
 }
