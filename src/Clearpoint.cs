@@ -38,7 +38,7 @@ public class Clearpoint : MonoBehaviour {
     {
        // This is the top-right pause button at 0.91 of the width. MySkin must define customStyles
        // 0 to 4, or the indexing throws here every frame.
-       if (GUI.Button(new Rect(Screen.width * 0.91f, Screen.height * 0,Screen.width * 0.1f, Screen.height * 0.1f), string.Empty, MySkin.customStyles[0]))
+       if (!gameOver && !islevelclear && GUI.Button(new Rect(Screen.width * 0.91f, Screen.height * 0,Screen.width * 0.1f, Screen.height * 0.1f), string.Empty, MySkin.customStyles[0]))
        {
                 // Freezing time stops physics and scaled movement. The flag below keeps the panel
                 // drawn on later frames.

@@ -34,7 +34,7 @@ public class Clearpoint2 : MonoBehaviour {
     void OnGUI()
     {
         // The pause button is anchored top right. MySkin must supply customStyles 0 to 4.
-        if (GUI.Button(new Rect(Screen.width * 0.91f, Screen.height * 0, Screen.width * 0.1f, Screen.height * 0.1f), string.Empty, MySkin.customStyles[0]))
+        if (!gameOver && !islevelclear && GUI.Button(new Rect(Screen.width * 0.91f, Screen.height * 0, Screen.width * 0.1f, Screen.height * 0.1f), string.Empty, MySkin.customStyles[0]))
         {
             Time.timeScale = 0;
             gamepause = true;

@@ -34,7 +34,7 @@ public class Clearpoint3 : MonoBehaviour {
     void OnGUI()
     {
         // This is the top-right pause button. MySkin needs customStyles 0 to 4 defined.
-        if (GUI.Button(new Rect(Screen.width * 0.91f, Screen.height * 0, Screen.width * 0.1f, Screen.height * 0.1f), string.Empty, MySkin.customStyles[0]))
+        if (!gameOver && !islevelclear && GUI.Button(new Rect(Screen.width * 0.91f, Screen.height * 0, Screen.width * 0.1f, Screen.height * 0.1f), string.Empty, MySkin.customStyles[0]))
         {
             Time.timeScale = 0;
             gamepause = true;

@@ -38,9 +38,9 @@ public class FPSCounter : MonoBehaviour
 		// Scaled time is used, so the interval stretches with Time.timeScale and never ends while
 		// it is 0.
 		timeleft -= Time.deltaTime;
-        // timeScale over the scaled delta gives the real rate. Frames of 0.02 s and 0.1 s add 50
-        // and 10, averaging 30 FPS.
-        accum += Time.timeScale / Time.deltaTime;
+        // The real frame time gives the rate, also while time is frozen. Frames of 0.02 s and 0.1 s
+        // add 50 and 10, averaging 30 FPS.
+        accum += 1f / Time.unscaledDeltaTime;
 		++frames;
 		
 		// Interval ended - update GUI text and start new interval

@@ -200,6 +200,8 @@ public class GamePlay_Menu : MonoBehaviour {
             AudioListener.volume = 0f;
             PlayerPrefs.SetString("sound", "off");
         }
+        // The splash waits in scaled time, so a Home from the pause menu unfreezes time first.
+        Time.timeScale = 1;
         // Build index 0 is loaded; the ad calls below still run in this frame.
         Application.LoadLevel (0);
 		AdsManager.Instance.HideBanner();

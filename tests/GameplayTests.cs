@@ -113,9 +113,9 @@ public class GameplayTests : SceneTest
         Assert.Equal((1f, 0f, null), (Time.timeScale, AudioListener.volume, Advertisement.banner));
         menu.Next();
         Assert.Equal(4, Menu.count);
-        AdsManager.Instance.ShownativeaddLarge();
+        menu.Pause();
         menu.Home();
-        Assert.False(Advertisement.nativeLarge);
+        Assert.Equal((false, 1f), (Advertisement.nativeLarge, Time.timeScale));
         Assert.Equal(new[] { 2, 2, 0 }, Application.loads);
     }
 
