@@ -36,7 +36,7 @@ public class AdsManager : MonoBehaviour {
 		Advertisement.Show ("interstitial");
 	}
 	// Each full-screen ad shows under a placement named after its method.
-	public void ShowUnityApplovzzzinHeyzapp () {
+	public void ShowUnityApplovinHeyzapp () {
 		Advertisement.Show ("unity-applovin-heyzap");
 	}
 	public void ShowHeyzappUnity () {

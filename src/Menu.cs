@@ -139,7 +139,7 @@ public class Menu : MonoBehaviour {
             if (MainPanel.activeSelf)
             {
                 QuitPanel.SetActive(true);
-                AdsManager.Instance.ShowUnityApplovzzzinHeyzapp();
+                AdsManager.Instance.ShowUnityApplovinHeyzapp();
                 AdsManager.Instance.ShownativeaddLarge();
             }
         }
