@@ -11,11 +11,9 @@ public class GameManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// The level picked in the menu, set by Menu's level buttons and GamePlay_Menu.Next.
-		int currLevel = Menu.count;
-
 		// Level N shows its own object plus level N-2's, e.g. 5 shows lvl3 and lvl5; other values
 		// show nothing.
-		switch (currLevel)
+		switch (Menu.count)
 		{
 		case 1:
 			lvl1.SetActive (true);
