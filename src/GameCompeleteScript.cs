@@ -5,10 +5,6 @@ using UnityEngine.SocialPlatforms;
 public class GameCompeleteScript : MonoBehaviour
 {
 
-	public GameCompeleteScript ()
-	{
-	}
-
 	// Use this for initialization
 	void Start ()
 	{

@@ -4,10 +4,6 @@ public class GameManager : MonoBehaviour {
 
 	public GameObject lvl1, lvl2,lvl3,lvl4 ,lvl5,lvl6 ,lvl7,lvl8,lvl9,lvl10;
 
-	public GameManager ()
-	{
-	}
-
 	// Use this for initialization
 	void Start () {
 		// The level picked in the menu, set by Menu's level buttons and GamePlay_Menu.Next.

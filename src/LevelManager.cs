@@ -6,10 +6,6 @@ public class LevelManager : MonoBehaviour {
 	
 	private static LevelManager instance;
 
-	public LevelManager ()
-	{
-	}
-	
 	/// <summary>
 	/// Created on first access and kept across scene loads, so currLevel persists between scenes.
 	/// </summary>

@@ -8,10 +8,6 @@ public class LevelSetting : MonoBehaviour {
 	/// </summary>
 	public GameObject lvl2, lvl3, lvl4,lvl5, lvl6, lvl7, lvl8,lvl9,lvl10,lvl2lock, lvl3lock, lvl4lock,lvl5lock, lvl6lock, lvl7lock, lvl8lock,lvl9lock,lvl10lock;
 
-	public LevelSetting ()
-	{
-	}
-
 	// Use this for initialization
 	void Start () {
 		// Only a stored 1 unlocks; a missing key reads as 0 and keeps the lock shown.
